@@ -57,7 +57,7 @@ namespace Programme_PC_PTUT
                     }
                     else
                     {
-                        Programme.Text = dr.GetString(3);
+                        Programme.Text = dr.GetInt32(3).ToString();
                         Fin_prog.Text = dr.GetString(4);
                     }
                 }

@@ -53,6 +53,21 @@ namespace Programme_PC_PTUT.Tests
         }
 
         [Fact]
+        public void L_accueil_montre_le_profil_et_le_programme_du_membre()
+        {
+            SqlCeConnection con = Outils.Nouvelle_base();
+            Outils.Membre(con, "alice", "Durand", "Alice", 3, "25/02/2027", 0);
+            Outils.Membre(con, "bob", "Petit", "Bob", -1, "", 1);
+            foreach (string[] attendu in new[] { new[] { "alice", "Durand", "Alice", "3", "25/02/2027" }, new[] { "bob", "Petit", "Bob", "Aucun programme en cours", "" } })
+            {
+                using (Form form = Outils.Montrer(new UserControl_Acceuil(attendu[0], con)))
+                {
+                    Assert.Equal(attendu.Skip(1), new[] { "Nom", "Prenom", "Programme", "Fin_prog" }.Select(nom => Outils.Trouver<Label>(form, nom).Text));
+                }
+            }
+        }
+
+        [Fact]
         public void La_liste_montre_chaque_membre_en_couleurs_alternees()
         {
             SqlCeConnection con = Outils.Nouvelle_base();

@@ -58,6 +58,14 @@ namespace Programme_PC_PTUT
             SqlCeCommand command = connec.CreateCommand();
 
             command.CommandText = "Select * From Utilisateur";
+            Remplir_liste(command);
+        }
+
+        /// <summary>
+        /// Appends one row per member that the command selects, numbered from 0.
+        /// </summary>
+        private void Remplir_liste(SqlCeCommand command)
+        {
             SqlCeDataReader dr = command.ExecuteReader();
 
             int i = 0;
@@ -122,10 +130,10 @@ namespace Programme_PC_PTUT
 
         private void Rechercher_Click(object sender, EventArgs e)
         {
-            string nom = Nom.Text;
-            string prenom = Prenom.Text;
-            string login = Login.Text;
-            string mail = Mail.Text;
+            string nom = textBox_Nom.Text;
+            string prenom = textBox_Prenom.Text;
+            string login = textBox_Login.Text;
+            string mail = textBox_Mail.Text;
             int souhait = -1;
             try
             {
@@ -136,6 +144,18 @@ namespace Programme_PC_PTUT
             {
                 souhait = -1;
             }
+
+            // An empty box or no goal matches every member.
+            listView1.Items.Clear();
+            SqlCeCommand command = connec.CreateCommand();
+            command.CommandText = "Select * From Utilisateur Where (@nom = '' Or Nom = @nom) And (@prenom = '' Or Prenom = @prenom)"
+                + " And (@login = '' Or Login = @login) And (@mail = '' Or Mail = @mail) And (@souhait = -1 Or Souhait = @souhait)";
+            command.Parameters.AddWithValue("@nom", nom);
+            command.Parameters.AddWithValue("@prenom", prenom);
+            command.Parameters.AddWithValue("@login", login);
+            command.Parameters.AddWithValue("@mail", mail);
+            command.Parameters.AddWithValue("@souhait", souhait);
+            Remplir_liste(command);
         }
 
         private void listView1_SelectedIndexChanged(object sender, EventArgs e)

@@ -87,6 +87,36 @@ namespace Programme_PC_PTUT.Tests
         }
 
         [Fact]
+        public void Rechercher_ne_garde_que_les_membres_qui_correspondent()
+        {
+            SqlCeConnection con = Outils.Nouvelle_base();
+            Outils.Membre(con, "alice", "Durand", "Alice", -1, "", 0);
+            Outils.Membre(con, "bob", "Petit", "Bob", -1, "", 1);
+            Outils.Membre(con, "carl", "Roux", "Carl", -1, "", 1);
+            using (Form form = Outils.Montrer(new UserControl_Chercher_Ami("alice", con)))
+            {
+                ListView liste = Outils.Trouver<ListView>(form, "listView1");
+                TextBox nom = Outils.Trouver<TextBox>(form, "textBox_Nom");
+                ComboBox souhait = Outils.Trouver<ComboBox>(form, "comboBox_Souhait");
+                Button rechercher = Outils.Trouver<Button>(form, "Rechercher");
+                Func<string> logins = () => string.Join(",", liste.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + ":" + i.SubItems[3].Text));
+
+                nom.Text = "Petit";
+                rechercher.PerformClick();
+                Assert.Equal("0:bob", logins());
+
+                souhait.SelectedIndex = 2;
+                rechercher.PerformClick();
+                Assert.Equal("", logins());
+
+                nom.Text = "";
+                souhait.SelectedIndex = -1;
+                rechercher.PerformClick();
+                Assert.Equal("0:alice,1:bob,2:carl", logins());
+            }
+        }
+
+        [Fact]
         public void Ajouter_envoie_une_demande_une_seule_fois_et_jamais_a_soi_meme()
         {
             SqlCeConnection con = Outils.Nouvelle_base();

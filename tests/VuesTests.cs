@@ -122,7 +122,6 @@ namespace Programme_PC_PTUT.Tests
             SqlCeConnection con = Outils.Nouvelle_base();
             Outils.Membre(con, "alice", "Durand", "Alice", -1, "", 0);
             Outils.Membre(con, "bob", "Petit", "Bob", -1, "", 1);
-            Outils.Membre(con, "carl", "Roux", "Carl", -1, "", 1);
             using (Form form = Outils.Montrer(new UserControl_Chercher_Ami("alice", con)))
             {
                 ListView liste = Outils.Trouver<ListView>(form, "listView1");

@@ -45,8 +45,7 @@ namespace Programme_PC_PTUT
             InitializeComponent();
             Log = log;
             connec = con;
-            // Stays empty until a row is selected, and Ajouter uses whatever it holds at that
-            // moment.
+            // Stays empty while no row is selected, and Ajouter then sends nothing.
             Log_select = "";
         }
 
@@ -116,6 +115,7 @@ namespace Programme_PC_PTUT
 
                 i++;
             }
+            dr.Close();
         }
 
         private void UserControl_Chercher_Ami_Load(object sender, EventArgs e)
@@ -147,6 +147,7 @@ namespace Programme_PC_PTUT
 
             // An empty box or no goal matches every member.
             listView1.Items.Clear();
+            Log_select = "";
             SqlCeCommand command = connec.CreateCommand();
             command.CommandText = "Select * From Utilisateur Where (@nom = '' Or Nom = @nom) And (@prenom = '' Or Prenom = @prenom)"
                 + " And (@login = '' Or Login = @login) And (@mail = '' Or Mail = @mail) And (@souhait = -1 Or Souhait = @souhait)";
@@ -164,12 +165,12 @@ namespace Programme_PC_PTUT
             try
             {
                      // MultiSelect is off, so at most one item is selected. On deselection the
-                     // collection is empty, the indexer throws, and the previous Log_select is
-                     // kept.
+                     // collection is empty, the indexer throws, and Log_select is emptied.
                      index = listView1.SelectedItems[0].Index;
             }
             catch (Exception)
             {
+                Log_select = "";
                 return;
             }
 
@@ -178,6 +179,8 @@ namespace Programme_PC_PTUT
 
         private void Ajouter_Click(object sender, EventArgs e)
         {
+            if (Log_select == "")
+                return;
             // A result of 0 allows the insert, -1 means the pair is already linked, and -2 means a
             // self-request.
             int etat = Verif_ami();
@@ -221,13 +224,16 @@ namespace Programme_PC_PTUT
             {
                 if(dr.GetString(0) == Log && dr.GetString(1) == Log_select)
                 {
+                    dr.Close();
                     return -1;
                 }
                 else if(dr.GetString(1) == Log && dr.GetString(0) == Log_select)
                 {
+                    dr.Close();
                     return -1;
                 }
             }
+            dr.Close();
             return 0;
         }
 

@@ -127,9 +127,16 @@ namespace Programme_PC_PTUT.Tests
                 ListView liste = Outils.Trouver<ListView>(form, "listView1");
                 Button ajouter = Outils.Trouver<Button>(form, "Ajouter");
 
+                Assert.Null(Outils.Cliquer(ajouter));
                 liste.Items[1].Selected = true;
                 Assert.Equal("Demande d'amitité|Votre demande d'amitié a bien été envoyée a bob", Outils.Cliquer(ajouter));
                 Assert.Equal("Erreur|Vous êtes déjà ami avec bob", Outils.Cliquer(ajouter));
+                liste.Items[1].Selected = false;
+                Assert.Null(Outils.Cliquer(ajouter));
+                liste.Items[1].Selected = true;
+                Outils.Trouver<TextBox>(form, "textBox_Nom").Text = "Durand";
+                Outils.Trouver<Button>(form, "Rechercher").PerformClick();
+                Assert.Null(Outils.Cliquer(ajouter));
 
                 liste.Items[0].Selected = true;
                 Assert.Equal("Erreur|Vous ne pouvez hélas pas être ami avec vous-même !", Outils.Cliquer(ajouter));
